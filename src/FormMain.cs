@@ -11,7 +11,6 @@ using MySql.Data.MySqlClient;
 using BLSoft;
 using Telerik.WinControls.UI;
 using ReaderUtils;
-using Telerik.WinControls.UI.Docking;
 using Newtonsoft.Json.Linq;
 
 namespace dummyReader
@@ -24,7 +23,7 @@ namespace dummyReader
         /// {0} takes one symbol or a comma-separated list. The response is read as a JSON object
         /// whose "data" member is keyed by the requested symbol.
         /// </summary>
-        private const string URL = "https://syndication.bloomberg.com/finance/v2/reference?securities={0}&fields=NAME,PX_LAST,CHG_NET_1D,PX_VOLUME,LAST_UPDATE";
+        private static readonly string URL = Environment.GetEnvironmentVariable("QUOTE_SERVICE_URL") ?? "https://syndication.bloomberg.com/finance/v2/reference?securities={0}&fields=NAME,PX_LAST,CHG_NET_1D,PX_VOLUME,LAST_UPDATE";
 
         // Control members
         private bool ignoreEvents = false;
@@ -129,6 +128,7 @@ namespace dummyReader
             // into the controls.
             ignoreEvents = true;
             clockSeconds = clockInterval;
+            numericUpDownDatafeedInterval.Value = clockInterval;
             textBoxApiUserid.Text = apiUserid;
             textBoxApiPassword.Text = apiPassword;
             ignoreEvents = false;
