@@ -9,7 +9,7 @@ python3 stubs/quote_service.py --port 8765 --user api --password secret --data s
 python3 -m http.server 8090 --bind 127.0.0.1 --directory stubs/flow >/dev/null 2>&1 &
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 export QUOTE_SERVICE_URL="http://127.0.0.1:8765/finance/v2/reference?securities={0}&fields=NAME,PX_LAST,CHG_NET_1D,PX_VOLUME,LAST_UPDATE"
-export MONO_IOMAP=all
+export MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts.conf"
 if [ -n "$DISPLAY" ]; then
   mono src/bin/Debug/net48/dummyReader.exe
 else
