@@ -74,6 +74,8 @@ public abstract class ReaderTest : IDisposable
     {
         Globals.exit = true;
         Application.OpenForms.OfType<FormMain>().ToList().ForEach(f => f.Close());
+        // A tray icon left docked keeps the test host from exiting where a tray runs.
+        ((NotifyIcon)typeof(Program).GetField("notifyIcon", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))?.Dispose();
         Application.DoEvents();
         Globals.exit = false;
     }
