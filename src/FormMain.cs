@@ -536,6 +536,10 @@ namespace dummyReader
 
                 DBDisconnect();
             }
+            else
+            {
+                errMsg = "Could not connect to database.";
+            }
         }
 
         private void ReadFeed()
@@ -869,6 +873,13 @@ namespace dummyReader
                     {
                         while (reader.Read())
                         {
+                            // Rows with a NULL datafeedChar have no symbol and are left out, as in
+                            // the feed.
+                            if (reader.IsDBNull(1))
+                            {
+                                continue;
+                            }
+
                             string symbol = reader.GetString(1);
                             dictCurrentTopic.Add(symbol, reader.GetInt32(0));
 
@@ -1135,6 +1146,7 @@ namespace dummyReader
                     else
                     {
                         MessageBox.Show("No stocks/quotes in text file to add");
+                        DBDisconnectGUI();
                         Cursor = Cursors.Default;
                         return;
                     }
@@ -1143,8 +1155,8 @@ namespace dummyReader
                     {
                         using (var tran = dbConnGUI.BeginTransaction())
                         {
-                            // Errors from the web call or the JSON are swallowed here, so Commit
-                            // below still runs and keeps every row inserted before the failure.
+                            // An error from the web call or the JSON skips Commit, so the
+                            // transaction is disposed uncommitted and no row of the import is kept.
                             try
                             {
                                 using (var w = new WebClient())
@@ -1177,11 +1189,11 @@ namespace dummyReader
                                                 
                                                 string symbol2 = sym;
 
-                                                // Here the text is cut at the first colon, so
-                                                // "A:B:C" becomes "A".
+                                                // As in Add Stock, the text is cut at the last
+                                                // colon, so "A:B:C" becomes "A:B".
                                                 if (symbol2.Contains(":"))
                                                 {
-                                                    symbol2 = symbol2.Substring(0, symbol2.IndexOf(':'));
+                                                    symbol2 = symbol2.Substring(0, symbol2.LastIndexOf(':'));
                                                 }
 
                                                 dbCommandGUI.CommandText = "INSERT INTO stock (name, symbol, datafeedChar, price, priceChange, volume, lastTrade, topicID) VALUES (@name, @symbol, @datafeedChar, @price, @change, @volume, @lastTrade, @topicID)";
@@ -1201,7 +1213,10 @@ namespace dummyReader
                                 }
                             }
                             catch
-                            { }
+                            {
+                                dbCommandGUI.Parameters.Clear();
+                                throw;
+                            }
 
                             // The GUI command is shared, so its parameters are cleared before
                             // other handlers reuse it for string-built queries.
@@ -1212,29 +1227,35 @@ namespace dummyReader
                     catch (Exception ex)
                     {
                         ErrorLog.Log(ErrorLogType.Error, instanceName + ": " + ex.Message);
+                        MessageBox.Show("Could not import stocks: " + ex.Message);
                     }
-                }
 
-                // The grid and the id map are rebuilt from the database so they match the rows the
-                // import actually inserted.
-                dictCurrentTopic.Clear();
-                gridStocks.Rows.Clear();
+                    // The grid and the id map are rebuilt from the database so they match the rows
+                    // the import actually inserted.
+                    dictCurrentTopic.Clear();
+                    gridStocks.Rows.Clear();
 
-                dbCommandGUI.CommandText = string.Format("SELECT ID, datafeedChar FROM stock WHERE topicID={0}", topicID);
+                    dbCommandGUI.CommandText = string.Format("SELECT ID, datafeedChar FROM stock WHERE topicID={0}", topicID);
 
-                using (var reader = dbCommandGUI.ExecuteReader())
-                {
-                    while (reader.Read())
+                    using (var reader = dbCommandGUI.ExecuteReader())
                     {
-                        string symbol = reader.GetString(1);
-                        dictCurrentTopic.Add(symbol, reader.GetInt32(0));
+                        while (reader.Read())
+                        {
+                            if (reader.IsDBNull(1))
+                            {
+                                continue;
+                            }
 
-                        int index = gridStocks.Rows.Add();
-                        gridStocks[0, index].Value = symbol;
+                            string symbol = reader.GetString(1);
+                            dictCurrentTopic.Add(symbol, reader.GetInt32(0));
+
+                            int index = gridStocks.Rows.Add();
+                            gridStocks[0, index].Value = symbol;
+                        }
                     }
-                }
 
-                DBDisconnectGUI();
+                    DBDisconnectGUI();
+                }
             }
 
             Cursor = Cursors.Default;

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using dummyReader;
 using Xunit;
@@ -90,6 +91,14 @@ public class QuotesTests : ReaderTest
 
         Assert.Equal(new[] { "No stocks/quotes in text file to add" },
             Answer(Get<Button>(form, "buttonImportStocks").PerformClick, dialog: dialog, fileName: file));
+
+        ShowPage(form, "radPageSetup");
+        Get<TextBox>(form, "textBoxMysqlPassword").Text = "wrong";
+        Assert.Equal(new[] { "Could not connect to database." }, Click(form, "radButtonTestDBConnect"));
+        ShowPage(form, "radPageQuotes");
+        File.WriteAllLines(file, new[] { "AAPL:US", "IBM:US", "MSFT:US", "NEW:US" });
+        Assert.Empty(Answer(Get<Button>(form, "buttonImportStocks").PerformClick, dialog: dialog, fileName: file));
+        Assert.Equal(3, Grid(form).Length);
     }
 
     [Fact]
@@ -129,5 +138,9 @@ public class QuotesTests : ReaderTest
         Get<TextBox>(form, "textBoxApiPassword").Text = "wrong";
         ReadNow(form);
         Assert.Contains("401", Get<TextBox>(form, "textBoxStatus").Text);
+
+        typeof(FormMain).GetField("MySQLPassword", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "wrong");
+        ReadNow(form);
+        Assert.EndsWith("Could not connect to database.", Get<TextBox>(form, "textBoxStatus").Text);
     }
 }

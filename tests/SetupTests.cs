@@ -101,6 +101,7 @@ public class SetupTests : ReaderTest
         int tech = Topic("Tech");
         Stock(tech, "MSFT:US");
         Stock(tech, "AAPL:US");
+        Sql("INSERT INTO stock (name, symbol, price, priceChange, volume, lastTrade, topicID) VALUES ('Old', 'OLD', 0, 0, 0, NOW(), @p0)", tech);
 
         ShowPage(form, "radPageQuotes");
         Assert.Equal(new[] { "JPM:US" }, Grid(form));
