@@ -723,7 +723,7 @@ namespace dummyReader
             textBoxApiPassword.Name = "textBoxApiPassword";
             textBoxApiPassword.Size = new System.Drawing.Size(242, 22);
             textBoxApiPassword.TabIndex = 1;
-            textBoxApiPassword.TextChanged += new System.EventHandler(textBoxPassword_TextChanged);
+            textBoxApiPassword.TextChanged += new System.EventHandler(textBoxApiPassword_TextChanged);
             // 
             // label14
             // 

@@ -603,13 +603,13 @@ namespace dummyReader
                 // Builds the comma list for the URL. A leading comma goes before each symbol and
                 // the first is then removed: A, B becomes ",A,B" and then "A,B".
                 string strSymbols = string.Empty;
-                var strSymbols2 = new List<string>();
+                var symbols = new List<string>();
                 int topicID = topicKVP.Key;
 
                 foreach (var stock in topicKVP.Value)
                 {
                     strSymbols += "," + stock.symbol;
-                    strSymbols2.Add(stock.symbol);
+                    symbols.Add(stock.symbol);
                 }
                 
                 if (strSymbols.Length > 0)
@@ -636,9 +636,9 @@ namespace dummyReader
                                 
                                 // Position in dictDFStocks[topicID], advanced once per symbol
                                 // whether or not that symbol is updated, so it stays aligned with
-                                // strSymbols2.
+                                // symbols.
                                 int j = 0;
-                                foreach (var symbol in strSymbols2)
+                                foreach (var symbol in symbols)
                                 {
                                     if (dataObj[symbol]["NAME"] != null)
                                     {
@@ -661,7 +661,7 @@ namespace dummyReader
                                         
                                         // Skips the write when the service reports the same
                                         // last-update time and price as the stored row. j indexes
-                                        // the topic's row list in the same order as strSymbols2,
+                                        // the topic's row list in the same order as symbols,
                                         // so this compares the row the symbol came from.
                                         if (dictDFStocks[topicID][j].lastTrade == stock.lastTrade)
                                         {
@@ -764,15 +764,15 @@ namespace dummyReader
             if (flow != null)
             {
                 var preferences = flow.GetPreferences();
-                // These locals shadow the fields. The fields change only when the test-connection
-                // click below copies the text boxes into them.
-                string MySQLServer = preferences.GetValue("DBLocation");
-                string DatabaseName = preferences.GetValue("DBName");
+                // The fields change only when the test-connection click below copies the text
+                // boxes into them.
+                string dbLocation = preferences.GetValue("DBLocation");
+                string dbName = preferences.GetValue("DBName");
 
-                if (MySQLServer.Length > 0 && DatabaseName.Length > 0)
+                if (dbLocation.Length > 0 && dbName.Length > 0)
                 {
-                    textBoxMysqlServer.Text = MySQLServer;
-                    textBoxMysqlDatabase.Text = DatabaseName;
+                    textBoxMysqlServer.Text = dbLocation;
+                    textBoxMysqlDatabase.Text = dbName;
 
                     radButtonTestDBConnect.PerformClick();
                 }
@@ -1029,16 +1029,16 @@ namespace dummyReader
             {
                 // The symbol column takes the text before the last colon, so "A:B:C" becomes
                 // "A:B". datafeedChar keeps the full symbol.
-                string symbol2 = symbol;
-                if (symbol2.Contains(":"))
+                string shortSymbol = symbol;
+                if (shortSymbol.Contains(":"))
                 {
-                    symbol2 = symbol2.Substring(0, symbol2.LastIndexOf(':'));
+                    shortSymbol = shortSymbol.Substring(0, shortSymbol.LastIndexOf(':'));
                 }
 
                 dbCommandGUI.CommandText = "INSERT INTO stock (name, symbol, datafeedChar, price, priceChange, volume, lastTrade, topicID) VALUES (@name, @symbol, @datafeedChar, @price, @change, @volume, @lastTrade, @topicID)";
                 dbCommandGUI.Parameters.Clear();
                 dbCommandGUI.Parameters.AddWithValue("@name", stock.name);
-                dbCommandGUI.Parameters.AddWithValue("@symbol", symbol2);
+                dbCommandGUI.Parameters.AddWithValue("@symbol", shortSymbol);
                 dbCommandGUI.Parameters.AddWithValue("@datafeedChar", symbol);
                 dbCommandGUI.Parameters.AddWithValue("@price", stock.price);
                 dbCommandGUI.Parameters.AddWithValue("@change", stock.change);
@@ -1098,7 +1098,7 @@ namespace dummyReader
 
                 if (DBConnectGUI())
                 {
-                    var dictExisting = new HashSet<string>();
+                    var existingSymbols = new HashSet<string>();
                     
                     try
                     {
@@ -1112,9 +1112,9 @@ namespace dummyReader
                                 {
                                     string symbol = reader.GetString(0);
 
-                                    if (!dictExisting.Contains(symbol))
+                                    if (!existingSymbols.Contains(symbol))
                                     {
-                                        dictExisting.Add(symbol);
+                                        existingSymbols.Add(symbol);
                                     }
                                 }
                             }
@@ -1132,7 +1132,7 @@ namespace dummyReader
                     {
                         // Lines are compared exactly as read from the file, with no trimming or
                         // case change, against the datafeedChar values already in the topic.
-                        if (!dictExisting.Contains(line))
+                        if (!existingSymbols.Contains(line))
                         {
                             strSymbols += "," + line;
                             newStocks.Add(line);
@@ -1187,19 +1187,19 @@ namespace dummyReader
                                                 
                                                 DateTime.TryParse((string)dataObj[sym]["LAST_UPDATE"], out stock.lastTrade);
                                                 
-                                                string symbol2 = sym;
+                                                string shortSymbol = sym;
 
                                                 // As in Add Stock, the text is cut at the last
                                                 // colon, so "A:B:C" becomes "A:B".
-                                                if (symbol2.Contains(":"))
+                                                if (shortSymbol.Contains(":"))
                                                 {
-                                                    symbol2 = symbol2.Substring(0, symbol2.LastIndexOf(':'));
+                                                    shortSymbol = shortSymbol.Substring(0, shortSymbol.LastIndexOf(':'));
                                                 }
 
                                                 dbCommandGUI.CommandText = "INSERT INTO stock (name, symbol, datafeedChar, price, priceChange, volume, lastTrade, topicID) VALUES (@name, @symbol, @datafeedChar, @price, @change, @volume, @lastTrade, @topicID)";
                                                 dbCommandGUI.Parameters.Clear();
                                                 dbCommandGUI.Parameters.AddWithValue("@name", stock.name);
-                                                dbCommandGUI.Parameters.AddWithValue("@symbol", symbol2);
+                                                dbCommandGUI.Parameters.AddWithValue("@symbol", shortSymbol);
                                                 dbCommandGUI.Parameters.AddWithValue("@datafeedChar", sym);
                                                 dbCommandGUI.Parameters.AddWithValue("@price", stock.price);
                                                 dbCommandGUI.Parameters.AddWithValue("@change", stock.change);
@@ -1320,7 +1320,7 @@ namespace dummyReader
             }
         }
 
-        private void textBoxPassword_TextChanged(object sender, EventArgs e)
+        private void textBoxApiPassword_TextChanged(object sender, EventArgs e)
         {
             if (!ignoreEvents)
             {
