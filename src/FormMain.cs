@@ -1360,8 +1360,7 @@ namespace dummyReader
                     
                     using (var stream = new StreamReader(w.OpenRead(url)))
                     {
-                        var body = stream.ReadToEnd();
-                        JObject dataObj = (JObject)JObject.Parse(body)["data"];
+                        JObject dataObj = (JObject)JObject.Parse(stream.ReadToEnd())["data"];
                         
                         if (dataObj[symbol]["NAME"] == null)
                         {
